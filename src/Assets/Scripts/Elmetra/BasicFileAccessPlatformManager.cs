@@ -45,8 +45,7 @@ namespace Elmetra
 
         private string GetPath(string key, bool meta, string profileId)
         {
-            var saveKey = FullKey(key, meta, profileId);
-            return Path.Combine(GetSaveFolderPath(), saveKey);
+            return Path.Combine(GetSaveFolderPath(), FullKey(key, meta, profileId));
         }
 
         private string FullKey(string key, bool meta, string profileId)
